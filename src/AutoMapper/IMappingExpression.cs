@@ -1,0 +1,10 @@
+namespace AutoMapper
+{
+    public interface IMappingExpression
+    {
+    }
+
+    public interface IMappingExpression<TSource, TDestination>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Pelvevel.InfoMgmt;
+
+namespace Pelvevel.InfoRetrieval
+{
+    public static class CVInfoRetrievalModule
+    {
+        public static EventRecorder Recorder { get; } = new EventRecorder();
+    }
+}
