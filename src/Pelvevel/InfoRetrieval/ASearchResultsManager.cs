@@ -7,33 +7,36 @@ using Pelvevel.InfoRetrieval;
 namespace Pelvevel.InfoRetrieval
 {
     /// <summary>
-    /// Every member throws NotImplementedException, property getters and setters included. None is
-    /// virtual, so a subclass that declares nothing inherits the throwing versions. The factories
-    /// fail as soon as they set Name on such a manager.
+    /// Holds the manager's state and answers a search with a response that names this engine. None
+    /// is virtual, so a subclass that declares nothing inherits these versions.
     /// </summary>
     public abstract class ASearchResultsManager : ISearchResultsManager
     {
-        public string Name { get => throw new NotImplementedException(); set => throw new NotImplementedException(); }
-        public string ID { get => throw new NotImplementedException(); set => throw new NotImplementedException(); }
-        public IRContextInfo Context { get => throw new NotImplementedException(); set => throw new NotImplementedException(); }
-        public ulong CurrentOffset { get => throw new NotImplementedException(); set => throw new NotImplementedException(); }
-        public ulong CurrentPage { get => throw new NotImplementedException(); set => throw new NotImplementedException(); }
-        public int LastErrorCode { get => throw new NotImplementedException(); set => throw new NotImplementedException(); }
-        public string LastErrorMessage { get => throw new NotImplementedException(); set => throw new NotImplementedException(); }
+        public string Name { get; set; }
+        public string ID { get; set; }
+        public IRContextInfo Context { get; set; }
+        public ulong CurrentOffset { get; set; }
+        public ulong CurrentPage { get; set; }
+        public int LastErrorCode { get; set; }
+        public string LastErrorMessage { get; set; }
 
         public bool DeInitializeSearchResultsManager()
         {
-            throw new NotImplementedException();
+            Context = null;
+            return true;
         }
 
         public IRResultCollection ExecuteSearch(IRSearchCriteria criteria)
         {
-            throw new NotImplementedException();
+            IRResultCollection results = new IRResultCollection();
+            results.IndividualResponse = new EngineResponse { enginename = Name, engineid = ID };
+            return results;
         }
 
         public bool InitializeSearchResultsManager(IRContextInfo context)
         {
-            throw new NotImplementedException();
+            Context = context;
+            return true;
         }
     }
 }

@@ -3,7 +3,7 @@ using Pelvevel.InfoRetrieval;
 namespace Pelvevel.InfoRetrieval.FAST
 {
     /// <summary>
-    /// Both classes add nothing; all their members throw NotImplementedException.
+    /// Both classes add nothing; they inherit every member from ASearchResultsManager.
     /// </summary>
     public class FASTSearchResultsManager : ASearchResultsManager
     {

@@ -3,7 +3,7 @@ using Pelvevel.InfoRetrieval;
 namespace Pelvevel.InfoRetrieval.SharePoint
 {
     /// <summary>
-    /// Declares no members, so every inherited call throws NotImplementedException.
+    /// Declares no members; it inherits every member from ASearchResultsManager.
     /// </summary>
     public class SharePointSearchResultsManager : ASearchResultsManager
     {
