@@ -104,7 +104,7 @@ namespace Pelvevel.InfoRetrieval
                     }
                 }
             }
-            PluginMgrMod.Recorder.debugLvl(2, "Returning a total of {0} SearchResultsManagers:{0} ", searchResultMgrs.Count);
+            PluginMgrMod.Recorder.debugLvl(2, "Returning a total of {0} SearchResultsManagers:{1} ", searchResultMgrs.Count, String.Join(",", searchResultMgrs.Select(m => m.Name)));
     
             return searchResultMgrs;
         }
