@@ -124,7 +124,7 @@ namespace Pelvevel.InfoRetrieval
             }
             PluginMgrMod.Recorder.debugLvl(2, "{0}:Fetching SearchResultsManagerProx(y)(ies) ", methodName);
             
-            List<ISearchResultsManagerProxy>  searchResultMgrs = new List<ISearchResultsManagerProxy>();
+            List<ISearchResultsManagerProxy>  searchResultMgrProxies = new List<ISearchResultsManagerProxy>();
             foreach (IRContextInfo ir in criteriaBox.ContextSet)
             {
                 if( ir != null && !String.IsNullOrEmpty(ir.HostType))
@@ -162,14 +162,14 @@ namespace Pelvevel.InfoRetrieval
                         searchResultMgrProxy.ID = searchResultMgr.ID;
                         searchResultMgrProxy.Context = ir;
                         searchResultMgrProxy.ResultsMgr = searchResultMgr;
-                        searchResultMgrs.Add(searchResultMgrProxy);
+                        searchResultMgrProxies.Add(searchResultMgrProxy);
                         PluginMgrMod.Recorder.debugLvl(5, "Adding SearchResultsManager/Proxy:{0} ", searchResultMgr.Name);
                     }
                 }
             }
-            PluginMgrMod.Recorder.debugLvl(2, "Returning a total of {0} SearchResultsManagerProxies", searchResultMgrs.Count);
+            PluginMgrMod.Recorder.debugLvl(2, "Returning a total of {0} SearchResultsManagerProxies", searchResultMgrProxies.Count);
     
-            return searchResultMgrs;
+            return searchResultMgrProxies;
         }
     }
 }
